@@ -114,7 +114,7 @@ namespace ScrollviewControl
             base.OnStart();
         }
         
-        private void HideSubControlInspertor()
+        private void HideSubControlInspector()
         {
             HorScrollbarControl.HideInspectorProperty("ScrollbarDirection");
             VerScrollbarControl.HideInspectorProperty("ScrollbarDirection");
@@ -124,12 +124,12 @@ namespace ScrollviewControl
         public override bool AddChild(IControl control)
         {
 
-            var container = GetActiviteContainer();
+            var container = GetActiveContainer();
             return container.AddChild(control);
 
         }
 
-        private ContainerControl.ContainerControl GetActiviteContainer()
+        private ContainerControl.ContainerControl GetActiveContainer()
         {
             return this.gameObject.GetComponentInChildren<ContainerControl.ContainerControl>();
         }
