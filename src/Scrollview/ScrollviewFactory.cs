@@ -18,8 +18,7 @@ namespace ScrollviewControl
         {
             var scrollviewCreator = new ScrollviewCreator();
             var controlTemplate = scrollviewCreator.Create();
-            var control = Mount(controlTemplate) as ScrollviewControl;
-            return control;
+            return Mount(controlTemplate);
         }
 
         public IControl Mount(GameObject controlTemplate)
@@ -43,9 +42,9 @@ namespace ScrollviewControl
             IControl horScrollbarControl = null;
             IControl verScrollbarControl = null;
             if(horScrollbarTmp)
-            horScrollbarControl = MountScrollbar(horScrollbarTmp?.gameObject);
+            horScrollbarControl = MountScrollbar(horScrollbarTmp.gameObject);
             if(verScrollbarTmp)
-            verScrollbarControl = MountScrollbar(verScrollbarTmp?.gameObject);
+            verScrollbarControl = MountScrollbar(verScrollbarTmp.gameObject);
 
             if (horScrollbarControl != null)
             {
