@@ -43,7 +43,7 @@ namespace ScrollviewControl
             }
             get { return _extend.HorizontalVisibleType; }
         }
-        [UIDefaultValue(HorizontalVisibleType.Permanent)]
+        [UIDefaultValue(VerticalVisibleType.Permanent)]
         public VerticalVisibleType CurVerVisibleType
         {
             set
